@@ -1,0 +1,35 @@
+using Ac.Mui;
+
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace DalneTro.SmartBrowser.Mui;
+
+public static class SmartBrowserMui
+{
+    /// <summary>
+    /// Not inlined, so the executing assembly stays this one.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetString(string mlCode, string defaultValue = "")
+    {
+        return Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue);
+    }
+    
+    /// <summary>
+    /// NoInlining keeps this frame, so GetCallingAssembly names the caller's assembly rather than
+    /// one further up.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetString(string name, object[] arguments)
+    {
+        return Localization.GetString(Assembly.GetCallingAssembly(), name, arguments);
+    }
+    
+    public static void SetControlsText(System.Windows.Forms.Control container)
+    {
+        Localization.SetControlsText(container);
+    }
+}
+
+public class SmartBrowserMuiHack;
