@@ -1,0 +1,7 @@
+namespace DalneTro.Revit.ExcelReader.Utils
+{
+    internal interface IArgument<T>
+    {
+        T Value { get; }
+    }
+}

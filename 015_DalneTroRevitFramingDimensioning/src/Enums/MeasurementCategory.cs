@@ -1,0 +1,7 @@
+namespace DalneTro.Revit.FramingDimensioning.BusinessLogic.Enums;
+
+public enum MeasurementCategory
+{
+    NotSloped,
+    Sloped
+}

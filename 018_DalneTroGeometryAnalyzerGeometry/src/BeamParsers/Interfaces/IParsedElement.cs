@@ -1,0 +1,6 @@
+namespace DalneTro.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedElement
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DalneTro.GeometryAnalyzer.Models
+{
+    public class FaceInfo
+    {
+    }
+}
