@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using DalneTro.CommonControls.Filtering.Implementations.RecursiveFilter.ViewModel;
 
 namespace DalneTro.CommonControls.Filtering.Implementations.RecursiveFilter.View
 {

@@ -1,0 +1,9 @@
+namespace DalneTro.HelpWindow.ToolTipModlessWindow
+{
+    /// <summary>
+    /// An entry of the help window.
+    /// </summary>
+    public class HelpItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DalneTro.Microsoft.Xaml.Behaviors.Media
+{
+    public class PlaySoundAction
+    {
+    }
+}
