@@ -1,6 +1,5 @@
 using DalneTro.CommonControls.UI.RepositoriesUI.RepositoryManager.ViewModels;
 using DalneTro.CommonControls.UI.TreeConfiguration;
-using DalneTro.CutOpening.Structural.MepOpenings.MepOpeningModels.Enums;
 using DalneTro.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigClassesVM;
 using DalneTro.ElementExtentions;
 using Autodesk.Revit.DB;
