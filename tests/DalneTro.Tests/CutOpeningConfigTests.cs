@@ -89,6 +89,8 @@ namespace DalneTro.Tests
             viewModel.SAS.Name = "Renamed";
             viewModel.RenameConfig();
             Assert.Equal(new[] { "Default.json", "Renamed.json" }, Files());
+            Assert.Equal("Renamed", Stored("Renamed.json").Name);
+            Assert.Equal("Renamed", OpenRepository("Renamed").CurrentConfiguration.Name);
 
             Assert.Equal("Default", OpenRepository("Default").CurrentConfiguration.Name);
         }

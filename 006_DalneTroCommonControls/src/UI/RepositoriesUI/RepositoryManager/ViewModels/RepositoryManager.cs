@@ -54,13 +54,14 @@ namespace DalneTro.CommonControls.UI.RepositoriesUI.RepositoryManager.ViewModels
         }
 
         /// <summary>
-        /// Moves the current file to the configuration's name.
+        /// Moves the current file to the configuration's name and writes the configuration into it.
         /// </summary>
         public void Rename(T configuration)
         {
             string newPath = PathOf(configuration);
             File.Move(_currentPath, newPath);
             _currentPath = newPath;
+            Save(configuration);
         }
 
         private string PathOf(T configuration) => Path.Combine(_repositoryPath, configuration.Name + ".json");
