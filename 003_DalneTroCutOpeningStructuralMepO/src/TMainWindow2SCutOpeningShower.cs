@@ -106,7 +106,7 @@ namespace DalneTro.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 // Unlike ShowForm, this passes the caller's form state to the manager.
                 mainWindow.ConfigManager = new TreeConfigMainWindowWithRepositoryManager<ConfigurationVM, ConfigurationTreeWindowVM>(mainWindow.Form, docH, repManager, eventAggregator, ConstructCurrentViewModel, formState);
 
-                mainWindow.Form.DocHolder = new DocumentContainer(uiApp, false, true);
+                mainWindow.Form.DocHolder = docH;
                 // When there is no initial configuration, nothing is bound to the form here.
                 if (initialConfig != null)
                 {

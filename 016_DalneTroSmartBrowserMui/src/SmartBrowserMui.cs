@@ -17,13 +17,12 @@ public static class SmartBrowserMui
     }
     
     /// <summary>
-    /// NoInlining keeps this frame, so GetCallingAssembly names the caller's assembly rather than
-    /// one further up.
+    /// Not inlined, so the executing assembly stays this one.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetString(string name, object[] arguments)
     {
-        return Localization.GetString(Assembly.GetCallingAssembly(), name, arguments);
+        return Localization.GetString(Assembly.GetExecutingAssembly(), name, arguments);
     }
     
     public static void SetControlsText(System.Windows.Forms.Control container)

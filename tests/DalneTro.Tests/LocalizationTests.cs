@@ -46,10 +46,11 @@ namespace DalneTro.Tests
         }
 
         [Fact]
-        public void SmartBrowserMuiFormatsAndSetsTextsFromTheCallersAssembly()
+        public void SmartBrowserMuiFormatsItsOwnTextsAndSetsTheFormsTexts()
         {
+            WriteTexts(typeof(SmartBrowserMui).Assembly, "{ \"greeting\": \"Hola {0}\" }");
             WriteTexts(typeof(LocalizationTests).Assembly,
-                "{ \"greeting\": \"Hola {0}\", \"panel\": \"Panel ES\", \"label\": \"Etiqueta\" }");
+                "{ \"greeting\": \"Hi {0}\", \"panel\": \"Panel ES\", \"label\": \"Etiqueta\" }");
             var label = new Label { Name = "label", Text = "Label" };
             var panel = new Panel { Name = "panel" };
             var form = new TextsForm { Name = "unknown", Text = "Form" };
