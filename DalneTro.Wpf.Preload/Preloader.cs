@@ -20,17 +20,17 @@ namespace DalneTro.Wpf.Preload
         /// </summary>
         public static void Load()
         {
-            var extensionStyles = new DalneTro.Wpf.Extensions.WpfStylesPreload();
+            _ = new DalneTro.Wpf.Extensions.WpfStylesPreload();
 
-            var commonStyles = new DalneTro.Wpf.Styles.WpfStylesPreload();
+            _ = new DalneTro.Wpf.Styles.WpfStylesPreload();
 
-            var controls = new DalneTro.Wpf.Controls.Preload();
-            var common = new DalneTro.Wpf.Common.Preload();
-            var extensions1 = new IntegerUpDown();
+            _ = new DalneTro.Wpf.Controls.Preload();
+            _ = new DalneTro.Wpf.Common.Preload();
+            _ = new IntegerUpDown();
 
-            var extensions2 = new TextChangedBehavior();
+            _ = new TextChangedBehavior();
 
-            var extensions3 = new HelpItem();
+            _ = new HelpItem();
             _ = new PlaySoundAction();
 
             // Only the call matters, to load the analytics assembly; the returned event is

@@ -57,12 +57,12 @@ namespace DalneTro.CutOpening.Structural.MepOpenings.MepOpeningsConfig
             mainSettingsTab.TelemetryName = "M_SetT";
             mainSettingsTab.Data = this._sas.MainSettings;
 
-            var mng = new ObservableCollectionEx<ITreeViewTabProvider>()
+            var mainSettingsTabs = new ObservableCollectionEx<ITreeViewTabProvider>()
 {
                 mainSettingsTab
 };
 
-            var mainSettingsTreeViewProvider = new TreeViewNodeProvider(CutOpeningMui.GetString("globalCaptionMainSettings", "Main Settings"), mng, "MainSettings");
+            var mainSettingsTreeViewProvider = new TreeViewNodeProvider(CutOpeningMui.GetString("globalCaptionMainSettings", "Main Settings"), mainSettingsTabs, "MainSettings");
 mainSettingsTreeViewProvider.TelemetryName = "M_SetM";
             mainSettingsTreeViewProvider.ImageResourceName = "pack://application:,,,/DalneTro.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\MainSettings.png";
             mainSettingsTreeViewProvider.Data = this._sas.MainSettings;
@@ -80,12 +80,12 @@ mainSettingsTreeViewProvider.TelemetryName = "M_SetM";
             pipeInsulationTab.TelemetryName = "P_InsulationT";
             pipeInsulationTab.Data = this._sas.InsulationSettings.PipesInsulations;
             pipeInsulationTab.ShowNotificationCircle = this._sas.InsulationSettings.PipesInsulations.ShowNotificationCircle;
-            var manag = new ObservableCollectionEx<ITreeViewTabProvider>()
+            var insulationSettingsTabs = new ObservableCollectionEx<ITreeViewTabProvider>()
 {
                 ductInsulationTab,
                 pipeInsulationTab
 };
-            var insulationSettingsTreeViewProvider = new TreeViewNodeProvider(CutOpeningMui.GetString("globalCaptionInsulationSettings", "Insulation Settings"), manag, "InsulationSettings");
+            var insulationSettingsTreeViewProvider = new TreeViewNodeProvider(CutOpeningMui.GetString("globalCaptionInsulationSettings", "Insulation Settings"), insulationSettingsTabs, "InsulationSettings");
 insulationSettingsTreeViewProvider.TelemetryName = "InsulationSetM";
             insulationSettingsTreeViewProvider.ImageResourceName = "pack://application:,,,/DalneTro.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\InsulationConfig.png";
             insulationSettingsTreeViewProvider.Data = this._sas.InsulationSettings;
@@ -179,18 +179,18 @@ rectangularDuctsTreeViewProvider.TelemetryName = "D_RectM";
                     x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuct) != null &&
                     x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuct).Interference != null &&
                     x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuct).Interference.ShowNotificationCircle);
-            var roundSuctsTreeViewProvider = new TreeViewNodeProvider(CutOpeningMui.GetString("globalCaptionRoundDucts", "Round Ducts"),
+            var roundDuctsTreeViewProvider = new TreeViewNodeProvider(CutOpeningMui.GetString("globalCaptionRoundDucts", "Round Ducts"),
                     new ObservableCollectionEx<ITreeViewTabProvider>()
 {
                             roundDuctOffsetTab,
                             roundDuctJoinTab,
                             roundDuctInterfTab
 }, "RoundDucts");
-roundSuctsTreeViewProvider.TelemetryName = "D_RoundM";
-            roundSuctsTreeViewProvider.Data = this._sas.RoundDuctsConfig;
-            roundSuctsTreeViewProvider.ShowNotificationCircle = this._sas.RoundDuctsConfig.ShowNotificationCircle;
-            roundSuctsTreeViewProvider.ImageResourceName = "pack://application:,,,/DalneTro.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\RoundDucts.png";
-            this.TreeNodes.Add(roundSuctsTreeViewProvider);
+roundDuctsTreeViewProvider.TelemetryName = "D_RoundM";
+            roundDuctsTreeViewProvider.Data = this._sas.RoundDuctsConfig;
+            roundDuctsTreeViewProvider.ShowNotificationCircle = this._sas.RoundDuctsConfig.ShowNotificationCircle;
+            roundDuctsTreeViewProvider.ImageResourceName = "pack://application:,,,/DalneTro.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\RoundDucts.png";
+            this.TreeNodes.Add(roundDuctsTreeViewProvider);
             #endregion
             #region OvalDuct
 
@@ -218,18 +218,18 @@ roundSuctsTreeViewProvider.TelemetryName = "D_RoundM";
                     x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuct) != null &&
                     x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuct).Interference != null &&
                     x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuct).Interference.ShowNotificationCircle);
-            var ovalSuctsTreeViewProvider = new TreeViewNodeProvider(CutOpeningMui.GetString("globalCaptionOvalDucts", "Oval Ducts"),
+            var ovalDuctsTreeViewProvider = new TreeViewNodeProvider(CutOpeningMui.GetString("globalCaptionOvalDucts", "Oval Ducts"),
                     new ObservableCollectionEx<ITreeViewTabProvider>()
 {
                             ovalDuctOffsetTab,
                             ovalDuctJoinTab,
                             ovalDuctInterfTab
 }, "OvalDucts");
-ovalSuctsTreeViewProvider.TelemetryName = "D_OvalM";
-            ovalSuctsTreeViewProvider.Data = this._sas.OvalDuctsConfig;
-            ovalSuctsTreeViewProvider.ShowNotificationCircle = this._sas.OvalDuctsConfig.ShowNotificationCircle;
-            ovalSuctsTreeViewProvider.ImageResourceName = "pack://application:,,,/DalneTro.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\OvalDuct.png";
-            this.TreeNodes.Add(ovalSuctsTreeViewProvider);
+ovalDuctsTreeViewProvider.TelemetryName = "D_OvalM";
+            ovalDuctsTreeViewProvider.Data = this._sas.OvalDuctsConfig;
+            ovalDuctsTreeViewProvider.ShowNotificationCircle = this._sas.OvalDuctsConfig.ShowNotificationCircle;
+            ovalDuctsTreeViewProvider.ImageResourceName = "pack://application:,,,/DalneTro.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\OvalDuct.png";
+            this.TreeNodes.Add(ovalDuctsTreeViewProvider);
             #endregion
             #region Pipes
 
